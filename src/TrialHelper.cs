@@ -40,6 +40,7 @@ namespace SMS_Announcer
             formRegistration.m_nDaysLeft = nDaysLeft;
 
             formRegistration.ShowDialog();
+            formRegistration.Dispose();
         }
 
         public bool Register(string strKey)
