@@ -39,7 +39,7 @@ namespace SMS_Announcer
 
             // This must run before the samples are inserted. The inserts look up SMSTemplateTable
             // in m_DataSet, and that table only exists once the file has been read. If the order
-            // were swapped, the lookup would fail inside the swallowed catch and no samples would
+            // were swapped, the lookup would fail inside the catch and no samples would
             // be saved.
             LoadRecords();
 
@@ -237,7 +237,7 @@ namespace SMS_Announcer
             listView.Items.Clear();
 
             // The list is cleared first, so it is left empty when the file is missing.
-            if (DBFileExists(m_strDBPath) == false)
+            if (DBFileExists(m_strDBPath) == false || m_DataSet.Tables["SMSTemplateTable"] == null)
             {
                 return;
             }
@@ -290,7 +290,7 @@ namespace SMS_Announcer
         /// </summary>
         public void DeleteSMSTemplateRecord(long ID)
         {
-            if (DBFileExists(m_strDBPath) == false)
+            if (DBFileExists(m_strDBPath) == false || m_DataSet.Tables["SMSTemplateTable"] == null)
             {
                 return;
             }
@@ -323,7 +323,7 @@ namespace SMS_Announcer
         /// </summary>
         public TagSMSTemplateItem GetSMSTemplateRecord(long ID)
         {
-            if (DBFileExists(m_strDBPath) == false)
+            if (DBFileExists(m_strDBPath) == false || m_DataSet.Tables["SMSTemplateTable"] == null)
             {
                 return null;
             }
@@ -389,8 +389,8 @@ namespace SMS_Announcer
 
         /// <summary>
         /// This inserts or updates by ID and then saves the whole DataSet to the file. Any
-        /// exception, including a missing table, is swallowed, so the caller gets no sign that
-        /// nothing was stored.
+        /// exception, including a missing table or a failed write, is shown to the user; the
+        /// caller gets no sign that nothing was stored.
         /// </summary>
         private void UpdateSMSTemplateRecordIntern(TagSMSTemplateItem SMSTemplateData)
         {
@@ -434,8 +434,9 @@ namespace SMS_Announcer
 
                 m_DataSet.WriteXml(m_strDBPath, XmlWriteMode.WriteSchema);
             }
-            catch
+            catch (Exception exc)
             {
+                MessageBox.Show(exc.Message);
             };
         }
 

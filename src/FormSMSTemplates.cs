@@ -207,6 +207,7 @@ namespace SMS_Announcer
                 formSendSMS.m_SMSTemplate = SMSTemplateData;
 
                 formSendSMS.ShowDialog();
+                formSendSMS.Dispose();
             }
         }
 

@@ -30,6 +30,10 @@ namespace SMS_Announcer
             {
                 components.Dispose();
             }
+            if (disposing && (outlookSession != null))
+            {
+                outlookSession.Dispose();
+            }
             base.Dispose(disposing);
         }
 		#region Windows Form Designer generated code

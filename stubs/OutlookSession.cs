@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 
 namespace Microsoft.WindowsMobile.PocketOutlook
 {
-    public class OutlookSession
+    public class OutlookSession : IDisposable
     {
         public ContactFolder Contacts = new ContactFolder();
 
@@ -31,6 +31,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
             {
                 Contacts.Items[i].ItemId = i + 1;
             }
+        }
+
+        // The file is closed once read, so the session holds nothing more to release.
+        public void Dispose()
+        {
         }
     }
 
