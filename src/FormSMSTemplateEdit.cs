@@ -18,7 +18,7 @@ namespace SMS_Announcer
             txtTemplateName.Text = m_SMSTemplateData.TemplateName;
             txtTemplateSubject.Text = m_SMSTemplateData.TemplateSubject;
 
-            Program.m_ContagtTagsHelper.LoadCombo(ref cmbTags);
+            Program.m_ContactTagsHelper.LoadCombo(ref cmbTags);
             cmbTags.SelectedIndex = 0;
         }
 

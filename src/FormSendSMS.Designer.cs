@@ -194,7 +194,7 @@ namespace SMS_Announcer
                 Cursor.Current = Cursors.WaitCursor;
 
                 Contact thisContact = (Contact)listBoxcontacts.SelectedItem;
-                string strSMS = Program.m_ContagtTagsHelper.CreateSMSFromTemplate(m_SMSTemplate.TemplateSubject, thisContact);
+                string strSMS = Program.m_ContactTagsHelper.CreateSMSFromTemplate(m_SMSTemplate.TemplateSubject, thisContact);
                 txtSMS.Text = strSMS;
                 lblMobileNumber.Text = thisContact.MobileTelephoneNumber;
 

@@ -8,7 +8,7 @@ namespace SMS_Announcer
         // The helpers that every form reaches through Program.
         public static TrialHelper m_TrialHelper = new TrialHelper();
         public static DBHelper m_DBHelper = new DBHelper();
-        public static ContactTagsHelper m_ContagtTagsHelper = new ContactTagsHelper();
+        public static ContactTagsHelper m_ContactTagsHelper = new ContactTagsHelper();
 
         /// <summary>
         /// The main entry point for the application.
