@@ -66,7 +66,7 @@ namespace SMS_Announcer
             // menuItemSend
             // 
             this.menuItemSend.Text = "Send";
-            this.menuItemSend.Click += new System.EventHandler(btnSend_Click);
+            this.menuItemSend.Click += new System.EventHandler(menuItemSend_Click);
             // 
             // menuItemClose
             // 
@@ -202,7 +202,7 @@ namespace SMS_Announcer
             }
         }
 
-        private void btnSend_Click(object sender, EventArgs e)
+        private void menuItemSend_Click(object sender, EventArgs e)
         {
             if (listBoxcontacts.SelectedItem != null)
             {
