@@ -168,11 +168,10 @@ namespace SMS_Announcer
             dstASMSAnnouncer.Tables.Add(SMSTemplateTable);
             
             // save the dataset to disk
-            String dsPath = m_strDBPath;
             // The schema is written with the data so that ReadXml with ReadSchema gets the Int64,
             // DateTime, Double and Boolean column types back. Without it every column would load
             // as a string.
-            dstASMSAnnouncer.WriteXml(dsPath, XmlWriteMode.WriteSchema);
+            dstASMSAnnouncer.WriteXml(m_strDBPath, XmlWriteMode.WriteSchema);
 
             // dispose it
             dstASMSAnnouncer.Dispose();

@@ -239,9 +239,7 @@ namespace SMS_Announcer
 		/// </summary>
 		public override string ToString()
 		{
-			string strRez;
-            strRez = m_strValue;
-			return strRez;
+			return m_strValue;
 		}
 
         public string Tag
